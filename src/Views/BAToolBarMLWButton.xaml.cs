@@ -1,0 +1,19 @@
+ using PluginInterface.Core;
+using Travelport.Smartpoint.Common;
+using Travelport.Smartpoint.Controls;
+
+namespace calmeLia.Views
+{
+    /// <summary>
+    /// Interaction logic for BAToolBarMLWButton.xaml
+    /// </summary>
+    public partial class BAToolBarMLWButton : SmartCommandToolbarButton
+    {
+        public BAToolBarMLWButton()
+        {
+            // Builds the XAML tree, creating the empty MenuContent panel; touching MenuContent
+            // before this call finds it null.
+            InitializeComponent();
+        }
+    }
+}
