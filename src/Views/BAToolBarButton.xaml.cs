@@ -5,11 +5,11 @@ using Travelport.Smartpoint.Controls;
 namespace calmeLia.Views
 {
     /// <summary>
-    /// Interaction logic for BAToolBarMLWButton.xaml
+    /// Interaction logic for BAToolBarButton.xaml
     /// </summary>
-    public partial class BAToolBarMLWButton : SmartCommandToolbarButton
+    public partial class BAToolBarButton : SmartCommandToolbarButton
     {
-        public BAToolBarMLWButton()
+        public BAToolBarButton()
         {
             // Builds the XAML tree, creating the empty MenuContent panel; touching MenuContent
             // before this call finds it null.

@@ -1,0 +1,9 @@
+namespace calmeLia.ViewModels
+{
+    /// <summary>
+    /// The BA toolbar button's view model.
+    /// </summary>
+    public class BAToolbarButtonVM
+    {
+    }
+}
