@@ -2,6 +2,7 @@
 // It keeps the terminal's state in its singletons and holds no WPF type, so that tests can use it.
 using System;
 using System.Windows;
+using Travelport.Smartpoint.Common;
 using Travelport.Smartpoint.Controls;
 using Travelport.Smartpoint.Helpers.UI;
 using Travelport.TravelData;
@@ -87,14 +88,28 @@ namespace Travelport.Smartpoint.Helpers.Core
     {
         public static CoreHelper Instance { get; } = new CoreHelper();
 
-        /// <summary>Sends an entry to the host, which here only writes it into the terminal as sent.</summary>
+        /// <summary>Raised for every terminal entry before it goes to the host.</summary>
+        public event Action<TerminalEventArgs> BeforeHostCommand;
+        /// <summary>Raised with the host's output.</summary>
+        public event Action<TerminalEventArgs> HostOutput;
+
+        /// <summary>
+        /// Hands the entry to the entry handlers; only when none sets Handled does it reach the host,
+        /// whose stand-in writes it into the terminal as sent and raises it as the host's output.
+        /// </summary>
         public void SendHostCommand(string command, TEControl te, bool showInTE)
         {
             if (showInTE)
             {
                 UIHelper.Instance.AddMessageInTerminal(command, te, false);
             }
-            UIHelper.Instance.AddMessageInTerminal("SENT TO HOST: " + command, te, true);
+            TerminalEventArgs entry = new TerminalEventArgs { TerminalEntry = command };
+            BeforeHostCommand?.Invoke(entry);
+            if (!entry.Handled)
+            {
+                UIHelper.Instance.AddMessageInTerminal("SENT TO HOST: " + command, te, true);
+                HostOutput?.Invoke(new TerminalEventArgs { TerminalEntry = command });
+            }
         }
     }
 }
