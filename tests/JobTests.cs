@@ -51,6 +51,12 @@ namespace calmeLia.Tests
         }
 
         [Fact]
+        public void BAToolbarCommandsComeFromEveryGroup()
+        {
+            Assert.Equal(new[] { "HOTEL", "CAR", "INS" }, new BAToolbarButtonVM().BAToolbarCommands);
+        }
+
+        [Fact]
         public void BookingFileIsReadOnlyOnAGalileoConnection()
         {
             PnrHelper.Instance.CurrentBookingFile = Trip;

@@ -1,3 +1,5 @@
+using calmeLia.Common.Constants;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -10,10 +12,17 @@ namespace calmeLia.ViewModels
     {
         public List<string> BAToolbarCommands { get; }
 
-        public PnrSectionButtonVM(string agencyPCC)
+        public PnrSectionButtonVM(string agencyPCC) : this(setting => setting.AgencyPCC == agencyPCC)
+        {
+        }
+
+        /// <summary>
+        /// Takes the command shortcuts of the projects of the settings groups that belong.
+        /// </summary>
+        protected PnrSectionButtonVM(Func<BAAppSetting, bool> belongs)
         {
             BAToolbarCommands = AppSettingsVM.Instance.BaAppSettings
-                .Where(setting => setting.AgencyPCC == agencyPCC)
+                .Where(belongs)
                 .SelectMany(setting => setting.BAProjects.Select(project => project.CommandShortcut)).ToList();
         }
     }
