@@ -32,7 +32,6 @@ namespace Travelport.Smartpoint.Controls
         SizeToContent SizeToContent { get; set; }
         WindowStartupLocation WindowStartupLocation { get; set; }
         string Title { get; set; }
-        event RoutedEventHandler Loaded;
         event EventHandler Closed;
         void Show();
         bool Activate();

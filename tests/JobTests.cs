@@ -79,6 +79,8 @@ namespace calmeLia.Tests
             Assert.Equal("MIA", new GetDestination().GetBFDestination().Code);
             PnrHelper.Instance.CurrentBookingFile = new BookingFile();
             Assert.Null(new GetDestination().GetBFDestination());
+            UIHelper.Instance.CurrentTEControl.Connection.CommunicationFactory = new object();
+            Assert.Null(new GetDestination().GetBFDestination());
         }
     }
 }

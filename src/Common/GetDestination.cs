@@ -11,9 +11,9 @@ namespace calmeLia.Common
             IataLocation destination = null;
             
             
-            // Null AirSegments means no flights, so destination stays null and callers must handle
-            // a null result.
-            if (PNR.AirSegments != null)
+            // No booking file (not a Galileo connection) or null AirSegments (no flights) leaves
+            // the destination null, and callers must handle a null result.
+            if (PNR?.AirSegments != null)
             {
                 destination = PNR.GetIataDestination();
             }

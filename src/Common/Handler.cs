@@ -51,9 +51,8 @@ namespace calmeLia.Common
                     // upper case and "DEMO" is followed by exactly one space.
                     List<string> demoCommands = baCommands.Select(liveCmd => "DEMO " + liveCmd).ToList();
                     enteredCommands = baCommands.Concat(demoCommands).ToList();
-                    // Aggregate without a seed throws on an empty list, so this runs only when
-                    // settings exist. A settings group with no projects would still throw here.
-                    output = baCommands.Aggregate((current, next) => current + ", " + next);
+                    // Join gives an empty list when the settings groups hold no projects.
+                    output = string.Join(", ", baCommands);
                 }
 
                 string command = regexMatch.Groups["command"].Value;
@@ -135,12 +134,9 @@ namespace calmeLia.Common
 
                 // Set the content of the window
                 baBrWindow.Content = baBrowserView;
-                // The owner is assigned once the window has loaded. CenterOwner below relies on
+                // The owner is assigned before the window is shown. CenterOwner below relies on
                 // this owner.
-                baBrWindow.Loaded += (sender, e) =>
-                {
-                    baBrWindow.Owner = UIHelper.Instance.GetOwnerWindow(UIHelper.Instance.CurrentSmartTerminalWindow);
-                };
+                baBrWindow.Owner = UIHelper.Instance.GetOwnerWindow(UIHelper.Instance.CurrentSmartTerminalWindow);
                 // Show the footer
                 baBrWindow.FooterVisibility = Visibility.Visible;
 
