@@ -174,8 +174,8 @@ namespace calmeLia.Common
         public void AddBAToolBarButton()
         {
             BAToolBarButton baToolBarButton = new BAToolBarButton();
-            BAToolbarButtonVM bToolBarButtonVM = new BAToolbarButtonVM();
-            baToolBarButton.DataContext = bToolBarButtonVM;
+            BAToolbarButtonVM baToolbarButtonVM = new BAToolbarButtonVM();
+            baToolBarButton.DataContext = baToolbarButtonVM;
             baToolBarButton.Height = 24;
             baToolBarButton.Width = 24;
             if (UIHelper.Instance.IsMultiWindowLayout)
